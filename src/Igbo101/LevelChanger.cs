@@ -27,6 +27,7 @@ namespace Igbo101
 
         public void FadeToLevel()
         {
+            strButton = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject.name;
             animator.SetTrigger("FadeOut");
 
         }

@@ -8,7 +8,7 @@ using UnityEngine.UI;
 /// Unity IAP listener for the single non-consumable full-version product; status messages go to
 /// iapText.
 /// </summary>
-public class Purchaser2 : MonoBehaviour, IStoreListener
+public class Purchaser : MonoBehaviour, IStoreListener
 {
     public static string PRODUCT_FULL = "com.welvafen.fullversion";
 
@@ -18,9 +18,19 @@ public class Purchaser2 : MonoBehaviour, IStoreListener
     /// </summary>
     private static IStoreController m_StoreController;
     private static IExtensionProvider m_StoreExtensionProvider;
-    public static Purchaser2 instance;
+    public static Purchaser instance;
 
     public Text iapText;
+    /// <summary>
+    /// "true" once the full version is bought, else "false"; the purchase gate reads it.
+    /// </summary>
+    public Text iapStatText;
+    public GameObject iapCanvas;
+
+    private void Awake()
+    {
+        instance = this;
+    }
 
     private void Start()
     {
@@ -28,6 +38,12 @@ public class Purchaser2 : MonoBehaviour, IStoreListener
         {
             InitializePurchasing();
         }
+        ShowFullVersionStatus();
+    }
+
+    void ShowFullVersionStatus()
+    {
+        iapStatText.text = IsInitialized() && m_StoreController.products.WithID(PRODUCT_FULL).hasReceipt ? "true" : "false";
     }
     /// <summary>
     /// Returns at once when both store objects are set; otherwise starts asynchronous
@@ -98,6 +114,7 @@ public class Purchaser2 : MonoBehaviour, IStoreListener
 
         m_StoreController = controller;
         m_StoreExtensionProvider = extensions;
+        ShowFullVersionStatus();
     }
     public void OnInitializeFailed(InitializationFailureReason error)
     {
@@ -115,6 +132,7 @@ public class Purchaser2 : MonoBehaviour, IStoreListener
         {
             Debug.Log("Successful purchase of Full version");
             iapText.text = "\nSuccessful! Thank you!";
+            iapStatText.text = "true";
         }
         else
         {
