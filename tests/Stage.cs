@@ -20,7 +20,10 @@ static class Stage
     /// <summary>What the host builds when a scene loads.</summary>
     public static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
 
-    /// <summary>A fresh engine, an empty save folder and the scripts' statics as at launch.</summary>
+    /// <summary>
+    /// A fresh engine, an empty save folder and the scripts' statics as at launch: lists emptied,
+    /// constants (upper-case names) kept, the rest cleared.
+    /// </summary>
     public static void Fresh()
     {
         Host.Reset();
@@ -29,9 +32,10 @@ static class Stage
         {
             foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
             {
-                if (!field.IsLiteral && !field.IsInitOnly) field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+                if (field.IsLiteral || field.IsInitOnly || field.Name == field.Name.ToUpperInvariant()) continue;
+                if (field.GetValue(null) is System.Collections.IList list) list.Clear();
+                else field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
             }
-            type.TypeInitializer?.Invoke(null, null);
         }
         scenes.Clear();
         SceneManager.sceneLoaded += (scene, mode) => { if (scenes.TryGetValue(scene.name, out Action build)) build(); };
