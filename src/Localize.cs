@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Puts the subtitle line of localizationKey into the Text on its own object. The lines come from
-/// Resources/Localization.txt, one "key=line" a row.
+/// Resources/Localization.txt, one "key=line" a row; a row without "=" is a comment.
 /// </summary>
 public class Localize : MonoBehaviour {
 
