@@ -62,6 +62,17 @@ public class QuizTests
         return quiz;
     }
 
+    /// <summary>A booted game scene whose quiz panel has opened at the named checkpoint.</summary>
+    static Quiz OpenQuiz(Type panel, Type trigger, int checkpoints, string checkpoint)
+    {
+        Stage.Boot();
+        Quiz quiz = null;
+        Host.Build(() => quiz = GameScene(panel, trigger, checkpoints));
+        if (trigger != null) trigger.GetField("triggerName").SetValue(null, checkpoint);
+        quiz.canvas.SetActive(true);
+        return quiz;
+    }
+
     static void Answer(Quiz quiz, Button answer)
     {
         Stage.Click(answer.gameObject, () => quiz.panel.GetType().GetMethod("ButtonPressed").Invoke(quiz.panel, null));
@@ -152,11 +163,7 @@ public class QuizTests
     [MemberData(nameof(Panels))]
     public void TheFirstAnswerIsAMatchAndTheOthersMisses(Type panel, Type trigger, int checkpoints)
     {
-        Stage.Boot();
-        Quiz quiz = null;
-        Host.Build(() => quiz = GameScene(panel, trigger, checkpoints));
-        if (trigger != null) trigger.GetField("triggerName").SetValue(null, "Trigger1");
-        quiz.canvas.SetActive(true);
+        Quiz quiz = OpenQuiz(panel, trigger, checkpoints, "Trigger1");
         Host.Step();
         Assert.Equal(new[] { 100f, 200f, 300f }, quiz.AnswerXs.OrderBy(x => x));
 
@@ -172,10 +179,7 @@ public class QuizTests
     [Fact]
     public void ResetArrayReshufflesTheAnswersAsAPermutation()
     {
-        Stage.Boot();
-        Quiz quiz = null;
-        Host.Build(() => quiz = GameScene(typeof(GameButtonScript), typeof(GameTrigger), 3));
-        quiz.canvas.SetActive(true);
+        Quiz quiz = OpenQuiz(typeof(GameButtonScript), typeof(GameTrigger), 3, "Trigger1");
         var orders = new System.Collections.Generic.HashSet<string>();
         for (int i = 0; i < 40; i++)
         {
@@ -192,11 +196,7 @@ public class QuizTests
     [MemberData(nameof(Checkpoints))]
     public void DestroyTriggerMovesOnlyTheNamedCheckpoint(Type panel, Type trigger, int checkpoints)
     {
-        Stage.Boot();
-        Quiz quiz = null;
-        Host.Build(() => quiz = GameScene(panel, trigger, checkpoints));
-        trigger.GetField("triggerName").SetValue(null, "Trigger2");
-        quiz.canvas.SetActive(true);
+        Quiz quiz = OpenQuiz(panel, trigger, checkpoints, "Trigger2");
         float x = quiz.player.transform.position.x;
 
         trigger.GetMethod("DestroyTrigger").Invoke(trigger.GetField("instance").GetValue(null), null);
@@ -209,10 +209,7 @@ public class QuizTests
     [Fact]
     public void EachButtonAndCheckpointPlaysItsLine()
     {
-        Stage.Boot();
-        Quiz quiz = null;
-        Host.Build(() => quiz = GameScene(typeof(GameButtonScript), typeof(GameTrigger), 3));
-        quiz.canvas.SetActive(true);
+        Quiz quiz = OpenQuiz(typeof(GameButtonScript), typeof(GameTrigger), 3, "Trigger1");
         var lines = new[]
         {
             ("Trigger1", "0", "scn11_nar_1", "[scn11_1]"), ("Trigger1", "1", "scn11_ade_1", ""), ("Trigger1", "2", "scn12_ade_1", ""), ("Trigger1", "3", "scn13_ade_1", ""),
