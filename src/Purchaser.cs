@@ -131,8 +131,8 @@ public class Purchaser : MonoBehaviour, IStoreListener
         if (String.Equals(args.purchasedProduct.definition.id, PRODUCT_FULL, StringComparison.Ordinal))
         {
             Debug.Log("Successful purchase of Full version");
-            iapText.text = "\nSuccessful! Thank you!";
-            iapStatText.text = "true";
+            instance.iapText.text = "\nSuccessful! Thank you!";
+            instance.iapStatText.text = "true";
         }
         else
         {
@@ -147,7 +147,7 @@ public class Purchaser : MonoBehaviour, IStoreListener
     {
         Debug.Log(string.Format("OnPurchaseFailed: FAIL. Product: '{0}', PurchaseFailureReason: {1}", product.definition.storeSpecificId, failureReason));
 
-        iapText.text = "\nTry again!";
+        instance.iapText.text = "\nTry again!";
     }
 
 

@@ -9,24 +9,24 @@ public class PurchaseTests
     static (SettingsControl, ButtonScript, GameObject) Menu()
     {
         Stage.Boot();
-        SettingsControl menu = null;
-        ButtonScript pages = null;
-        GameObject canvas = null;
-        Host.Build(() =>
+        (SettingsControl, ButtonScript, GameObject) menu = default;
+        Host.Build(() => menu = GatedScene());
+        return menu;
+    }
+
+    /// <summary>A scene's Purchaser with its texts and hidden purchase canvas, and the gated buttons.</summary>
+    static (SettingsControl, ButtonScript, GameObject) GatedScene()
+    {
+        GameObject canvas = Stage.Make("IAPCanvas");
+        canvas.AddComponent<CanvasGroup>().alpha = 0;
+        canvas.SetActive(false);
+        Stage.Make("Purchaser").Add<Purchaser>(new
         {
-            canvas = Stage.Make("IAPCanvas");
-            canvas.AddComponent<CanvasGroup>().alpha = 0;
-            canvas.SetActive(false);
-            Stage.Make("Purchaser").Add<Purchaser>(new
-            {
-                iapText = Stage.Make("IAPText").AddComponent<Text>(),
-                iapStatText = Stage.Make("IAPStatText").AddComponent<Text>(),
-                iapCanvas = canvas,
-            });
-            menu = Stage.Make("Menu").AddComponent<SettingsControl>();
-            pages = Stage.Make("Buttons").AddComponent<ButtonScript>();
+            iapText = Stage.Make("IAPText").AddComponent<Text>(),
+            iapStatText = Stage.Make("IAPStatText").AddComponent<Text>(),
+            iapCanvas = canvas,
         });
-        return (menu, pages, canvas);
+        return (Stage.Make("Menu").AddComponent<SettingsControl>(), Stage.Make("Buttons").AddComponent<ButtonScript>(), canvas);
     }
 
     [Fact]
@@ -52,18 +52,23 @@ public class PurchaseTests
     }
 
     [Fact]
-    public void BuyingTheFullVersionOpensTheGate()
+    public void BuyingInALaterSceneOpensThatScenesGate()
     {
-        var (menu, pages, canvas) = Menu();
+        Menu();
         Host.Step();
         Assert.Equal("\nOnInitialized: PASS", Purchaser.instance.iapText.text);
+        SettingsControl settings = null;
+        Stage.scenes["SceneSet"] = () => settings = GatedScene().Item1;
+        Stage.Load("SceneSet");
+        Host.Step();
+        Assert.Equal("false", Purchaser.instance.iapStatText.text);
 
         StoreStandIn.approvesPurchases = true;
         Purchaser.instance.BuyProductFull();
 
         Assert.Equal("\nSuccessful! Thank you!", Purchaser.instance.iapText.text);
         Assert.Equal("true", Purchaser.instance.iapStatText.text);
-        menu.GoGame();
+        settings.GoGame();
         Host.Step();
         Assert.Equal("GameSceneIns", Stage.Scene);
     }
@@ -75,7 +80,7 @@ public class PurchaseTests
         Host.Step();
         StoreStandIn.approvesPurchases = true;
         Purchaser.instance.BuyProductFull();
-        Stage.scenes["SceneMenu"] = () => Stage.Make("Purchaser").Add<Purchaser>(new { iapText = Stage.Make("IAPText").AddComponent<Text>(), iapStatText = Stage.Make("IAPStatText").AddComponent<Text>() });
+        Stage.scenes["SceneMenu"] = () => GatedScene();
 
         Stage.Load("SceneMenu");
         Host.Step();
