@@ -15,6 +15,13 @@ public class MusicSettings : MonoBehaviour {
 		instanceMusSet = this;
 	}
 
+	/// <summary>
+	/// The kept BgSnd woke in an earlier scene, so it shows the saved music state once this scene has started.
+	/// </summary>
+	void Start() {
+		BgSnd.instance.SoundBtnImg ();
+	}
+
 	public void MusOn() {
 		musBtn.image.sprite = musOn;
 	}

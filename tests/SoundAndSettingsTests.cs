@@ -31,7 +31,9 @@ public class SoundAndSettingsTests
         Stage.Boot();
         TipSettingControl tips = Tips();
         MusicSettings music = Music();
+        Host.Step();
         Assert.Equal((1, "on"), (TipSettingControl.isTipOn, tips.tipBtn.image.sprite.name));
+        Assert.Equal("on", music.musBtn.image.sprite.name);
 
         tips.TipOnOff();
         Assert.Equal((0, 0, "off"), (TipSettingControl.isTipOn, PlayerPrefs.GetInt("TipStatus"), tips.tipBtn.image.sprite.name));
@@ -41,6 +43,10 @@ public class SoundAndSettingsTests
         AudioSource bg = BgSnd.instance.GetComponent<AudioSource>();
         BgSnd.instance.SoundOnOff();
         Assert.Equal((0f, 0f, "off"), (bg.volume, PlayerPrefs.GetFloat("MusicVolume"), music.musBtn.image.sprite.name));
+        Stage.scenes["SceneSet"] = () => music = Music();
+        Stage.Load("SceneSet");
+        Host.Step();
+        Assert.Equal("off", music.musBtn.image.sprite.name);
         BgSnd.instance.SoundOnOff();
         Assert.Equal((0.2f, 0.2f, "on"), (bg.volume, PlayerPrefs.GetFloat("MusicVolume"), music.musBtn.image.sprite.name));
     }
