@@ -72,6 +72,19 @@ namespace UnityEngine
             BoxCollider2D box = (BoxCollider2D)other;
             return Min.x <= box.Max.x && box.Min.x <= Max.x && Min.y <= box.Max.y && box.Min.y <= Max.y;
         }
+
+        /// <summary>Overlapping more than touching.</summary>
+        internal bool Penetrates(BoxCollider2D box)
+        {
+            return Min.x < box.Max.x && box.Min.x < Max.x && Min.y < box.Max.y && box.Min.y < Max.y;
+        }
+
+        /// <summary>How far this box has gone into the other along a motion, on each axis.</summary>
+        internal Vector2 Into(BoxCollider2D box, Vector2 motion)
+        {
+            return new Vector2(motion.x > 0 ? Max.x - box.Min.x : motion.x < 0 ? Min.x - box.Max.x : 0,
+                motion.y > 0 ? Max.y - box.Min.y : motion.y < 0 ? Min.y - box.Max.y : 0);
+        }
     }
 
     public class Collision2D
@@ -98,13 +111,30 @@ namespace UnityEngine
         static List<Collider2D> Colliders() { return Host.Live<Collider2D>().Where(c => c.enabled).ToList(); }
 
         /// <summary>
-        /// Moves bodies by their velocity, then reports overlaps that begin, stay and end between
-        /// pairs where one side has a Rigidbody2D, as triggers or as collisions.
+        /// Moves bodies by their velocity, one axis after the other. A body that moves into a solid
+        /// box (neither collider is a trigger, and the body did not already overlap it) is put back
+        /// to touch it, and its velocity on that axis is set to 0. Then reports overlaps (touching
+        /// counts) that begin, stay and end between pairs where one side has a Rigidbody2D, as
+        /// triggers or as collisions.
         /// </summary>
         internal static void Step(float deltaTime)
         {
-            foreach (Rigidbody2D body in Host.Live<Rigidbody2D>()) body.transform.position += (Vector3)(body.velocity * deltaTime);
             List<Collider2D> colliders = Colliders();
+            foreach (Rigidbody2D body in Host.Live<Rigidbody2D>())
+            {
+                BoxCollider2D own = colliders.OfType<BoxCollider2D>().FirstOrDefault(c => c.gameObject == body.gameObject);
+                List<BoxCollider2D> solid = colliders.OfType<BoxCollider2D>().Where(c => own != null && !own.isTrigger && !c.isTrigger && c.gameObject != body.gameObject && !own.Penetrates(c)).ToList();
+                foreach (Vector2 axis in new[] { new Vector2(1, 0), new Vector2(0, 1) })
+                {
+                    Vector2 along = new Vector2(body.velocity.x * axis.x, body.velocity.y * axis.y);
+                    body.transform.position += (Vector3)(along * deltaTime);
+                    foreach (BoxCollider2D box in solid.Where(own.Penetrates))
+                    {
+                        body.transform.position -= (Vector3)own.Into(box, along);
+                        body.velocity = new Vector2(body.velocity.x * axis.y, body.velocity.y * axis.x);
+                    }
+                }
+            }
             var now = new HashSet<(Collider2D, Collider2D)>();
             for (int i = 0; i < colliders.Count; i++)
             {

@@ -100,15 +100,16 @@ public class QuizTests
 
         Stage.TouchBeside(quiz.player, 300);
         Host.Steps(15);
-        Host.Touch(Vector2.zero, TouchPhase.Ended);
-        Host.Step();
-        Host.ReleaseTouch();
         Assert.True(quiz.canvas.activeSelf);
         Assert.Equal(("scn11_nar_1", true), (quiz.Audio.clip.name, quiz.Audio.isPlaying));
         Assert.Equal("[scn11_1]", quiz.text.text);
         Assert.Equal(new[] { 100f, 200f, 300f }, quiz.AnswerXs.OrderBy(x => x));
         GameButtonScript.bsInstance.SwitchLangText();
         Assert.Equal(("[scn11_1b]", true, false), (quiz.textYor.text, quiz.textYor.gameObject.activeSelf, quiz.text.gameObject.activeSelf));
+        Stage.TouchBeside(quiz.player, 300, TouchPhase.Stationary, true);
+        Host.Steps(250);
+        Host.ReleaseTouch();
+        Assert.Equal((-750f, "Trigger1"), (quiz.player.transform.position.x, GameTrigger.triggerName));
 
         Answer(quiz, quiz.answer1);
         Host.Step();
