@@ -223,6 +223,10 @@ public class GameButtonScript : MonoBehaviour
         }
         audioSrc.Play();
 
+        // The choice is spent: with it cleared now, the check button stays off until the next
+        // answer, even when the feedback sound ends before Reset runs.
+        checkText.text = string.Empty;
+
         // Delays the reset one second so the feedback sound can be heard first.
         Invoke("Reset", 1f);
 

@@ -277,6 +277,10 @@ public class GameButtonScript2 : MonoBehaviour
 
 		audioSrc.Play ();
 
+		// The choice is spent: with it cleared now, the check button stays off until the next
+		// answer, even when the feedback sound ends before Reset runs.
+		checkText.text = string.Empty;
+
 		// invoke function
 		Invoke("Reset", 1f);
 

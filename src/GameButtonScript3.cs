@@ -218,6 +218,10 @@ public class GameButtonScript3 : MonoBehaviour
             audioSrc.Stop();
         }
         audioSrc.Play();
+
+        // The choice is spent: with it cleared now, the check button stays off until the next
+        // answer, even when the feedback sound ends before Reset runs.
+        checkText.text = string.Empty;
         // The one-second delay lets the result sound play before the round is torn down by Reset.
         Invoke("Reset", 1f);
         ScoreScript.instance.ShowScore();

@@ -346,6 +346,10 @@ public class GameButtonScript4 : MonoBehaviour
 		
 		audioSrc.Play();		
 
+		// The choice is spent: with it cleared now, the check button stays off until the next
+		// answer, even when the feedback sound ends before Reset runs.
+		checkText.text = string.Empty;
+
 		// The method name is given as a string, so renaming Reset breaks this call without a
 		// compile error. The one-second delay lets the feedback sound start before the trigger is
 		// destroyed.

@@ -282,6 +282,10 @@ public class GameButtonScript6 : MonoBehaviour {
         }
         audioSrc.Play();
 
+        // The choice is spent: with it cleared now, the check button stays off until the next
+        // answer, even when the feedback sound ends before Reset runs.
+        checkText.text = string.Empty;
+
         //Reset back at 1 sec
         Invoke("Reset", 1);
 

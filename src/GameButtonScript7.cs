@@ -211,6 +211,10 @@ public class GameButtonScript7 : MonoBehaviour
             audioSrc.Stop();
         }
         audioSrc.Play();
+
+        // The choice is spent: with it cleared now, the check button stays off until the next
+        // answer, even when the feedback sound ends before Reset runs.
+        checkText.text = string.Empty;
         // Reset is called by its name as a string, so renaming the method breaks this call
         // silently. The one second delay lets the match or miss sound start before the panel
         // closes.

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -171,10 +172,14 @@ public class QuizTests
         Answer(quiz, quiz.answer2);
         panel.GetMethod("CheckAnswer").Invoke(quiz.panel, null);
         Answer(quiz, quiz.answer1);
+        panel.GetField("sndMatch", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(quiz.panel, AudioClip.Create("MatchSound", 4000, 1, 8000, false));
         panel.GetMethod("CheckAnswer").Invoke(quiz.panel, null);
 
         Assert.Equal(("1", "1"), (quiz.matchText.text, quiz.missText.text));
         Assert.Equal((1f, 1f), (ScoreScript.genMatch, ScoreScript.genMiss));
+        // A feedback sound shorter than the delay before the reset leaves nothing to check twice.
+        Host.Steps(30);
+        Assert.False(quiz.check.interactable);
     }
 
     [Fact]
