@@ -23,7 +23,8 @@ public class GreetingsManager : MonoBehaviour
 
 
     // button properties
-    private string currentAudioBtn;
+    // Shared by every zone's copy, so each copy's Update animates the button last pressed.
+    private static string currentAudioBtn;
     private GameObject audioBtn1, audioBtn2, audioBtn3, audioBtn4, audioBtn5, audioBtn6, audioBtn7, audioBtn8, audioBtn9, narBtn; 
     private SpriteRenderer audioBtnRend1, audioBtnRend2, audioBtnRend3, audioBtnRend4, audioBtnRend5, audioBtnRend6, audioBtnRend7, 
         audioBtnRend8, audioBtnRend9, narBtnRend;

@@ -14,7 +14,8 @@ public class GreetingsManager2 : MonoBehaviour {
 	private GameObject panel;
 	private GameObject ch4, ch5, ch7;
 	private Animator chAnim4, chAnim5, chAnim7;
-	private string currentAudioBtn;
+	// Shared by every zone's copy, so each copy's Update animates the button last pressed.
+	private static string currentAudioBtn;
 
 	//radial prompt audio buttons
 	private GameObject audioBtn1, audioBtn2, audioBtn3, audioBtn4, audioBtn5, audioBtn6,
@@ -739,7 +740,7 @@ public class GreetingsManager2 : MonoBehaviour {
 		) {
 			chAnim4.SetBool ("isCharTalk4", false);
 			chAnim5.SetBool ("isCharTalk5", false);
-			chAnim7.SetBool ("isCharTalk6", false);
+			chAnim7.SetBool ("isCharTalk7", false);
 		}
 	}
 
@@ -765,7 +766,7 @@ public class GreetingsManager2 : MonoBehaviour {
 		) {
 			chAnim4.SetBool ("isCharTalk4", false);
 			chAnim5.SetBool ("isCharTalk5", false);
-			chAnim7.SetBool ("isCharTalk6", false);
+			chAnim7.SetBool ("isCharTalk7", false);
 		}
 	}
 

@@ -65,7 +65,8 @@ public class GreetingsManager3 : MonoBehaviour
     private Animator chAnim13;
 
     // current button selected
-    private string currentAudioBtn;
+    // Shared by every zone's copy, so each copy's Update animates the button last pressed.
+    private static string currentAudioBtn;
     private GameObject audioBtn1;
     private GameObject audioBtn2;
     private GameObject audioBtn3;

@@ -26,7 +26,8 @@ public class GreetingsManager4 : MonoBehaviour
     private GameObject panel;
     private GameObject ch14, ch15, ch16, ch17, ch18, ch19, ch20, ch21, ch22, ch23;
     private Animator chAnim14, chAnim15, chAnim16, chAnim17, chAnim18, chAnim19, chAnim20, chAnim21, chAnim22, chAnim23;
-    private string currentAudioBtn;
+    // Shared by every zone's copy, so each copy's Update animates the button last pressed.
+    private static string currentAudioBtn;
     // 30 audio buttons
     private GameObject audioBtn1, audioBtn2, audioBtn3, audioBtn4, audioBtn5, audioBtn6, audioBtn7, audioBtn8, audioBtn9, audioBtn10, audioBtn11, audioBtn12, audioBtn13, audioBtn14, audioBtn15, audioBtn16, audioBtn17, audioBtn18, audioBtn19, audioBtn20, audioBtn21, audioBtn22, audioBtn23, audioBtn24, audioBtn25, audioBtn26, audioBtn27, audioBtn28, audioBtn29, audioBtn30;
     // one narrator button

@@ -14,7 +14,8 @@ public class GreetingsManager5 : MonoBehaviour {
 	GameObject panel;
 	GameObject ch24, ch25, ch26;
 	Animator chAnim24, chAnim25, chAnim26;
-	string currentAudioBtn;
+	// Shared by every zone's copy, so each copy's Update animates the button last pressed.
+	static string currentAudioBtn;
 	GameObject audioBtn1, audioBtn2, audioBtn3, audioBtn4, audioBtn5, audioBtn6, 
 		audioBtn7, audioBtn8, audioBtn9, narBtn;
 	SpriteRenderer audioBtnRend1, audioBtnRend2, audioBtnRend3, audioBtnRend4, audioBtnRend5, audioBtnRend6, 
@@ -544,7 +545,7 @@ public class GreetingsManager5 : MonoBehaviour {
 		} else {
 			chAnim26.SetBool ("isCharTalk26", false);
 		}
-		if (currBtn == "AudioButton24" || currBtn == "AudioButton25" || currBtn == "AudioButton26") {
+		if (currBtn == "AudioButton1" || currBtn == "AudioButton4" || currBtn == "AudioButton7") {
 			chAnim24.SetBool ("isCharTalk24", false);
 			chAnim25.SetBool ("isCharTalk25", false);
 			chAnim26.SetBool ("isCharTalk26", false);
@@ -552,8 +553,8 @@ public class GreetingsManager5 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Clears only the flag of the character tied to the current reply button. Flags for other
-	/// characters are left as they are.
+	/// Clears only the flag of the character tied to the current reply button, or every flag for a
+	/// narration button (1, 4 or 7). Flags for other characters are left as they are.
 	/// </summary>
 	void DetAnimation2 (string currBtn) {
 		if (currBtn == "AudioButton3") {
@@ -563,7 +564,7 @@ public class GreetingsManager5 : MonoBehaviour {
 		} else if (currBtn == "AudioButton9") {
 			chAnim26.SetBool ("isCharTalk26", false);
 		}
-		if (currBtn == "AudioButton24" || currBtn == "AudioButton25" || currBtn == "AudioButton26") {
+		if (currBtn == "AudioButton1" || currBtn == "AudioButton4" || currBtn == "AudioButton7") {
 			chAnim24.SetBool ("isCharTalk24", false);
 			chAnim25.SetBool ("isCharTalk25", false);
 			chAnim26.SetBool ("isCharTalk26", false);

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -67,19 +68,19 @@ public class GreetingsTests
         Assert.Equal("[scn11_4]", story.text.text);
     }
 
-    /// <summary>The first zone, button count and characters of each story scene's manager.</summary>
-    public static readonly TheoryData<Type, string, int, int, string> Managers = new TheoryData<Type, string, int, int, string>
+    /// <summary>The first zone, button count, characters and the last one's talking flag of each story scene's manager.</summary>
+    public static readonly TheoryData<Type, string, int, int, string, string> Managers = new TheoryData<Type, string, int, int, string, string>
     {
-        { typeof(GreetingsManager), "AudioTrigger1", 9, 3, "NarButton11" },
-        { typeof(GreetingsManager2), "AudioTrigger4", 12, 4, "NarButton12" },
-        { typeof(GreetingsManager3), "AudioTrigger8", 18, 6, "NarButton13" },
-        { typeof(GreetingsManager4), "AudioTrigger14", 30, 10, "NarButton14" },
-        { typeof(GreetingsManager5), "AudioTrigger24", 9, 3, "NarButton15" },
+        { typeof(GreetingsManager), "AudioTrigger1", 9, 3, "NarButton11", "isCharTalk3" },
+        { typeof(GreetingsManager2), "AudioTrigger4", 12, 4, "NarButton12", "isCharTalk7" },
+        { typeof(GreetingsManager3), "AudioTrigger8", 18, 6, "NarButton13", "isCharTalk13" },
+        { typeof(GreetingsManager4), "AudioTrigger14", 30, 10, "NarButton14", "isCharTalk23" },
+        { typeof(GreetingsManager5), "AudioTrigger24", 9, 3, "NarButton15", "isCharTalk26" },
     };
 
     [Theory]
     [MemberData(nameof(Managers))]
-    public void LeavingBlanksTheSubtitlesAndStayingKeepsTheGroup(Type manager, string zone, int buttons, int characters, string narButton)
+    public void LeavingBlanksTheSubtitlesAndStayingKeepsTheGroup(Type manager, string zone, int buttons, int characters, string narButton, string lastSpeaker)
     {
         Stage.Boot();
         Stage.Story story = null;
@@ -98,6 +99,18 @@ public class GreetingsTests
         Host.Step();
         Assert.True(story.radial.activeSelf);
         Assert.True(story.Button("AudioButton1").GetComponent<BoxCollider2D>().enabled);
+
+        // The last reply talks even when a zone's copy other than the clicked one updates last,
+        // as Unity may order them; narration then quiets it.
+        MethodInfo play = manager.GetMethod("PlayGreetingsSnd");
+        play.Invoke(manager.GetField("grtMgrInstance").GetValue(null), new object[] { "AudioButton" + buttons });
+        Host.Step();
+        manager.GetMethod("Update", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(story.zones[zone].GetComponent<MonoBehaviour>(), null);
+        Animator speaker = story.people.transform.GetChild(characters - 1).GetComponent<Animator>();
+        Assert.True(speaker.GetBool(lastSpeaker));
+        play.Invoke(manager.GetField("grtMgrInstance").GetValue(null), new object[] { "AudioButton1" });
+        Host.Step();
+        Assert.False(speaker.GetBool(lastSpeaker));
 
         Host.PressOn(story.Button("AudioButton2"));
         Host.Step();
