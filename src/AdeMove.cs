@@ -90,7 +90,7 @@ public class AdeMove : MonoBehaviour {
 
 			if(myTouch.phase == TouchPhase.Stationary || myTouch.phase == TouchPhase.Moved){
 
-					Vector3 tpWorld = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+					Vector3 tpWorld = Camera.main.ScreenToWorldPoint (myTouch.position);
 					Vector2 tpWorld2D = new Vector2 (tpWorld.x, tpWorld.y);
 					// A zero-direction ray returns only a collider under the point itself, so
 					// tapping a character or object keeps the player still.
