@@ -112,10 +112,7 @@ public class GreetingsTests
         Host.Step();
         Assert.False(speaker.GetBool(lastSpeaker));
 
-        Host.PressOn(story.Button("AudioButton2"));
-        Host.Step();
-        Host.PressOn(story.Button(narButton));
-        Host.Step();
+        Assert.True(story.Audio.isPlaying);
         story.WalkTo(null);
         Assert.Equal(("", ""), (story.text.text, story.textYor.text));
         Assert.False(story.Audio.isPlaying);
