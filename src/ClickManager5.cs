@@ -8,11 +8,11 @@ public class ClickManager5 : MonoBehaviour {
 
 		if (Input.GetMouseButtonDown(0))
 		{	
-			Vector3 test = Camera.main.ScreenToWorldPoint (Input.mousePosition);
-			Vector2 test2 = new Vector2(test.x, test.y);
+			Vector3 mousePos = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+			Vector2 mousePos2D = new Vector2(mousePos.x, mousePos.y);
 			// The zero-direction ray hits only the collider under the pointer, and its name picks
 			// the greeting.
-			RaycastHit2D hit = Physics2D.Raycast(test2, Vector2.zero);
+			RaycastHit2D hit = Physics2D.Raycast(mousePos2D, Vector2.zero);
           
 			if (hit.collider != null)
 			{

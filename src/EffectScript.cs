@@ -32,9 +32,9 @@ public class EffectScript : MonoBehaviour {
 	{	
 		if (Input.GetMouseButtonDown(0))
 		{	
-		  Vector3 test = Camera.main.ScreenToWorldPoint (Input.mousePosition);
-          Vector2 test2 = new Vector2(test.x, test.y);
-          RaycastHit2D hit = Physics2D.Raycast(test2, Vector2.zero);
+		  Vector3 mousePos = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+          Vector2 mousePos2D = new Vector2(mousePos.x, mousePos.y);
+          RaycastHit2D hit = Physics2D.Raycast(mousePos2D, Vector2.zero);
           
           if (hit.collider != null)
           {
