@@ -1526,7 +1526,7 @@ public class GreetingsManager3 : MonoBehaviour
         if(audioSrc.isPlaying)
         {
             // compute audio progress
-            currValue = (float)audioSrc.time / (float)audioSrc.clip.length *1;
+            currValue = audioSrc.time / audioSrc.clip.length *1;
 
             // set image fill to progress value
             imgBar.fillAmount = currValue;

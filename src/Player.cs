@@ -46,7 +46,7 @@ public class Player : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        Vector2 screenInputPos = (Vector2) Camera.main.WorldToScreenPoint(transform.position);
+        Vector2 playerPosInPixel = Camera.main.WorldToScreenPoint(transform.position);
         int touchCount = Input.touchCount;
         
          if(touchCount > 0) {
@@ -68,7 +68,7 @@ public class Player : MonoBehaviour {
                  
                     // Only touches right of the character start walking; touches to its left leave
                     // the velocity unchanged.
-                    if(touch.position.x > screenInputPos.x) {
+                    if(touch.position.x > playerPosInPixel.x) {
                         rigidBody.velocity = new Vector2(speed, rigidBody.velocity.y);
                         animator.SetBool("isProstrating",false);
                         animator.SetBool("isGreeting",false);
